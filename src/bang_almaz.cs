@@ -33,7 +33,7 @@ public class bang_almaz : MonoBehaviour
             load.score = load.score + 200;
             GameObject score = GameObject.Find("score");
             Text mytext = score.GetComponent<Text>();
-            mytext.text = string.Empty + load.score;
+            mytext.text = "" + load.score;
             // Counts down the remaining chests once per object, thanks to the latch above.
             load.sunduk_count--;
             Animator comanimator = gameObject.GetComponent<Animator>();

@@ -33,7 +33,7 @@ public class bang_wood : MonoBehaviour
             load.score = load.score + 100;
             GameObject score = GameObject.Find("score");
             Text mytext = score.GetComponent<Text>();
-            mytext.text = string.Empty + load.score;
+            mytext.text = "" + load.score;
             // Decrements the same chest counter as bang_almaz, so both kinds count toward it.
             load.sunduk_count--;
             Animator comanimator = gameObject.GetComponent<Animator>();
