@@ -16,9 +16,7 @@ public class freeze : MonoBehaviour {
     }
     void OnTriggerEnter(Collider m)
     {
-        string ballstring = m.gameObject.name;
-        string findstring = "ball";
-        int position = ballstring.IndexOf(findstring);
+        int position = m.gameObject.name.IndexOf("ball");
         // Only objects whose names contain "ball" are matched, so "ball(Clone)" counts.
         if (position != -1) {
             // The sound comes from the ball's own AudioSource, not from the zone.
